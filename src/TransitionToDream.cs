@@ -36,6 +36,9 @@ public class TransitionToDream : MonoBehaviour
         float time = 0.0f;
         var player = FindObjectOfType<ThirdPersonController>().GetComponentInChildren<SkinnedMeshRenderer>();
         while(time < 1) {
+            // With speed 0.5 the blend takes about 1 / 0.5 = 2 seconds; a speed of zero never ends
+            // the loop.
+            time = System.Math.Min(time +Time.deltaTime*speed, 1);
             for (int i=0;i<environment.objects.Count;i++)
             {
                 if (environment.objects[i].TryGetComponent<Renderer>(out Renderer ren))
@@ -47,11 +50,8 @@ public class TransitionToDream : MonoBehaviour
 
                 }
             }
-            // _Ghost climbs from 0 to just under m_Multiplier.
+            // _Ghost climbs to m_Multiplier.
             player.material.SetFloat("_Ghost", time*m_Multiplier);
-            // With speed 0.5 the blend takes about 1 / 0.5 = 2 seconds; a speed of zero never ends
-            // the loop.
-            time +=Time.deltaTime*speed;
             yield return null;
         }
         // Runs only after the loop ends. By then m_Camera is set, because StartCoroutine returns
